@@ -11,7 +11,7 @@ using UnityEngine;
 
 public class Player {
 	// The current scene's objects, in the order they were made, and its scripts.
-	public readonly List<GameObject> objects = new List<GameObject>();
+	readonly List<GameObject> objects = new List<GameObject>();
 	readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 
 	public GameObject this[string name] => objects.Find(o => o.name == name);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -23,7 +24,7 @@ public class WalkTests {
 	// Dome n's button in the bottom row, or its Exterior or Interior button above it.
 	static string Dome(int n, int y = 668) => $"click {80 + 120 * n} {y}";
 
-	static int Count(System.Collections.Generic.List<string> screen, string part) => screen.Count(l => l.Contains(part));
+	static int Count(List<string> screen, string part) => screen.Count(l => l.Contains(part));
 
 	bool On(string name) => player[name].active;
 
