@@ -29,18 +29,18 @@ public class Player {
 			// The splash runs in real time; a frame is printed when what it shows changes.
 			var last = "";
 			while (Application.loadedLevelName == "1-Splash") {
-				var shown = string.Join("\n", player.Frame());
+				var shown = Text(player.Frame());
 				if (shown != last)
-					Console.WriteLine((last = shown) + "\n--");
+					Console.WriteLine(last = shown);
 				Thread.Sleep(20);
 			}
-			Console.WriteLine(string.Join("\n", player.Frame()) + "\n--");
+			Console.WriteLine(Text(player.Frame()));
 			// From here each line of input is one frame.
 			for (string line; (line = Console.ReadLine()) != null;) {
 				var shown = player.Frame(line);
 				Console.WriteLine(shown == null
 					? $"cannot read '{line}': type click X Y, down KEY, up KEY or an empty line"
-					: string.Join("\n", shown) + "\n--");
+					: Text(shown));
 			}
 		} catch (ArgumentException e) {
 			Console.Error.WriteLine(e.Message);
@@ -48,6 +48,9 @@ public class Player {
 		}
 		return 0;
 	}
+
+	// A frame's screen as printed: a line a draw or fact, then a separator.
+	static string Text(List<string> shown) => string.Join("\n", shown) + "\n--";
 
 	// Builds the scene as the editor saved it, wires its scripts' fields and calls their Start.
 	public void Load(string scene) {

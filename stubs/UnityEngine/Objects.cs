@@ -139,9 +139,10 @@ namespace UnityEngine {
 		// extension's. A missing file gives null.
 		static Object Load(string path, Type type) {
 			var full = Path.Combine(folder, path);
-			var file = Directory.Exists(Path.GetDirectoryName(full))
-				? Directory.GetFiles(Path.GetDirectoryName(full), Path.GetFileName(full) + ".*")
-					.FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == Path.GetFileName(full))
+			var directory = Path.GetDirectoryName(full);
+			var name = Path.GetFileName(full);
+			var file = Directory.Exists(directory)
+				? Directory.GetFiles(directory, name + ".*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == name)
 				: null;
 			if (file == null)
 				return null;
@@ -152,7 +153,7 @@ namespace UnityEngine {
 				".wav" => typeof(AudioClip),
 				_ => typeof(Object)
 			});
-			asset.name = Path.GetFileNameWithoutExtension(file);
+			asset.name = name;
 			return asset;
 		}
 	}
