@@ -83,6 +83,11 @@ public class SplashVideo : MonoBehaviour {
 		renderer.material.mainTexture = vid43;
 		vid43.Play ();	
 		StartCoroutine(WaitForVideo());
+	}
+
+	// A narrower screen plays no movie, but still hands over after the wait.
+	else {
+		StartCoroutine(WaitForVideo());
 	}}
     /// <summary>
     /// The wait is a fixed 12 seconds and does not follow the clip's length.

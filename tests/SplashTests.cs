@@ -1,3 +1,4 @@
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -27,17 +28,18 @@ public class SplashTests {
 		Assert.Contains($"plane: movie {movie}, x scale {scale}, audio vidaudio", Splash(width, height).Frame());
 	}
 
-	// Job 2.
-	[Fact]
-	public void HandsOverToTheWalkAfterTheWait() {
-		var player = Splash(1280, 720);
+	// Job 2, also on a screen too narrow for any movie.
+	[Theory]
+	[InlineData(1280, 720)]
+	[InlineData(400, 333)]
+	public void HandsOverToTheWalkAfterTheWait(int width, int height) {
+		var player = Splash(width, height);
+		var plane = player["plane"];
 		Assert.DoesNotContain("level loaded: 2-Walk", player.Frame());
 
-		var wait = player["plane"].GetComponent<SplashVideo>().WaitForVideo();
-		wait.MoveNext();
-		wait.MoveNext();
-		Assert.False(player["plane"].audio.isPlaying);
+		Thread.Sleep(12100);
 		Assert.Contains("level loaded: 2-Walk", player.Frame());
+		Assert.False(plane.audio.isPlaying);
 		Assert.Equal("2-Walk", Application.loadedLevelName);
 		Assert.True(player["CentralCam"].active);
 	}
