@@ -420,7 +420,7 @@ public class UI : MonoBehaviour {
 		// pass where the first block flips the flags, its button has already used the click, so
 		// the second block sees no click.
 		if(UIlogobuttonnonactive) {
-			if (GUI.Button(new Rect(0, Screen.height-120, 120, 120), "", UIlogobutton)) {
+			if (GUI.Button(new Rect(0, Screen.height-120, 120, 120), "", UIlogobuttonnon)) {
 				UIselector = true;
 				// The panel comes back in whichever mode was last selected. Only the visibility
 				// flag matching the current mode is turned back on.
@@ -627,6 +627,18 @@ public class UI : MonoBehaviour {
 					Cam6vintnon = true;
 					
 					Dome1vplants.active = true;
+					Domev1extcam.active = false;
+					Dome2vplants.active = true;
+					Domev2extcam.active = false;
+					Dome3vplants.active = true;
+					Domev3extcam.active = false;
+					Dome4vplants.active = true;
+					Domev4extcam.active = false;
+					Dome5vplants.active = true;
+					Domev5extcam.active = false;
+					Dome6vplants.active = true;
+					Domev6extcam.active = false;
+					domecameramodestring = "Dome Camera Mode";
 					
 					UIwalkselect = true;
 					

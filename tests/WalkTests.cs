@@ -97,12 +97,16 @@ public class WalkTests {
 		Assert.False(On("WalkCam"));
 	}
 
-	// Job 6: switching modes releases every dome.
+	// Job 6: switching modes releases every dome and ends its close-up.
 	[Fact]
 	public void SwitchingModesReleasesTheSelectedDome() {
 		player.Frame(Dome(3));
+		player.Frame(Dome(3, Exterior));
 		player.Frame(WalkButton);
+		Assert.False(On("Domev3extcam"));
+		Assert.True(On("Dome3vplants"));
 		var screen = player.Frame(CamButton);
+		Assert.Contains(DomeTitle, screen);
 		Assert.Equal(0, Count(screen, "terior"));
 		Assert.Equal(2, Count(player.Frame(Dome(3)), "terior"));
 	}
