@@ -410,7 +410,7 @@ public class UI : MonoBehaviour {
 		GUI.DrawTexture(new Rect(150, Screen.height-25, Screen.width-150, 25), UIbar);
 
 		// The height of -60 flips the corner image vertically for the top-right corner. The -150
-		// width at 375 flips it horizontally for the bottom-left corner.
+		// width at x = 150 flips it horizontally for the bottom-left corner.
 		GUI.DrawTexture(new Rect(Screen.width - 150, 60, 150,-60), UIcorner);
 
 		GUI.DrawTexture(new Rect(150, Screen.height - 60, -150, 60), UIcorner);
@@ -1673,7 +1673,7 @@ public class UI : MonoBehaviour {
 				}
 
 
-			// This closes the group opened at 709. It must stay inside the UIcamselectvar block,
+			// This closes the dome buttons' group. It must stay inside the UIcamselectvar block,
 			// or Begin/End calls would be unbalanced in passes where the panel is hidden.
 			GUI.EndGroup();
         
