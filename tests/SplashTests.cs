@@ -14,7 +14,7 @@ public class SplashTests {
 		return player;
 	}
 
-	// Job 1, with the ratio table it rests on.
+	// The movie and x scale for each ratio that Start knows, and for the fallbacks.
 	[Theory]
 	[InlineData(1200, 800, "vid32", "1.5")]
 	[InlineData(1024, 768, "vid43", "1.34")]
@@ -28,7 +28,7 @@ public class SplashTests {
 		Assert.Contains($"plane: movie {movie}, x scale {scale}, audio vidaudio", Splash(width, height).Frame());
 	}
 
-	// Job 2, also on a screen too narrow for any movie.
+	// The hand-over, also on a screen too narrow for any movie.
 	[Theory]
 	[InlineData(1280, 720)]
 	[InlineData(400, 333)]

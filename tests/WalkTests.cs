@@ -28,7 +28,6 @@ public class WalkTests {
 
 	bool On(string name) => player[name].active;
 
-	// Job 3.
 	[Fact]
 	public void StartsInDomeModeWithTheGeneralHelpOpen() {
 		var screen = player.Frame();
@@ -44,7 +43,7 @@ public class WalkTests {
 		Assert.DoesNotContain(GeneralHelp, player.Frame(Close));
 	}
 
-	// Job 4: the info button's click is used by the button that opens, so it stays open.
+	// Help overlays: the info button's click is used by the button that opens, so it stays open.
 	[Fact]
 	public void InfoOpensAndClosesTheHelpOfTheMode() {
 		var screen = player.Frame(Info);
@@ -61,7 +60,7 @@ public class WalkTests {
 		Assert.DoesNotContain(WalkHelp, player.Frame(Close));
 	}
 
-	// Job 5: the logo's two buttons trade places without toggling back in the same pass.
+	// The logo's two buttons trade places without toggling back in the same pass.
 	[Fact]
 	public void LogoHidesAndShowsTheDomeButtons() {
 		Assert.Equal(0, Count(player.Frame(Logo), "vdometext"));
@@ -70,7 +69,7 @@ public class WalkTests {
 		Assert.Contains(DomeTitle, screen);
 	}
 
-	// Job 5, in walk mode: the key indicators hide, and the walk panel comes back.
+	// The logo in walk mode: the key indicators hide, and the walk panel comes back.
 	[Fact]
 	public void LogoHidesAndShowsTheKeyIndicatorsInWalkMode() {
 		player.Frame(WalkButton);
@@ -82,7 +81,6 @@ public class WalkTests {
 		Assert.Equal(0, Count(screen, "vdometext"));
 	}
 
-	// Job 6.
 	[Fact]
 	public void WalkAndCameraButtonsSwitchModes() {
 		var screen = player.Frame(WalkButton);
@@ -97,7 +95,7 @@ public class WalkTests {
 		Assert.False(On("WalkCam"));
 	}
 
-	// Job 6: switching modes releases every dome and ends its close-up.
+	// Switching modes releases every dome and ends its close-up.
 	[Fact]
 	public void SwitchingModesReleasesTheSelectedDome() {
 		player.Frame(Dome(3));
@@ -111,7 +109,6 @@ public class WalkTests {
 		Assert.Equal(2, Count(player.Frame(Dome(3)), "terior"));
 	}
 
-	// Job 7.
 	[Fact]
 	public void DomeButtonSelectsAndReleasesItsDome() {
 		var screen = player.Frame(Dome(3));
@@ -121,7 +118,7 @@ public class WalkTests {
 		Assert.Equal(0, Count(player.Frame(Dome(3)), "terior"));
 	}
 
-	// Job 7: selecting another dome takes the one in close-up back to the overview.
+	// Selecting another dome takes the one in close-up back to the overview.
 	[Fact]
 	public void SelectingAnotherDomeEndsTheCloseUp() {
 		player.Frame(Dome(2));
@@ -135,7 +132,7 @@ public class WalkTests {
 		Assert.Equal(2, Count(screen, "terior"));
 	}
 
-	// Job 8, for domes 2 to 6.
+	// Exterior and Interior, for domes 2 to 6.
 	[Theory]
 	[InlineData(2, 6)]
 	[InlineData(3, 9)]
@@ -163,7 +160,7 @@ public class WalkTests {
 		Assert.False(On($"Domev{n}extcam"));
 	}
 
-	// Job 8, dome 1: one Exterior toggle, in the Interior slot.
+	// Dome 1: one Exterior toggle, in the Interior slot.
 	[Fact]
 	public void DomeOneHasOneExteriorToggle() {
 		var screen = player.Frame(Dome(1));
@@ -179,7 +176,6 @@ public class WalkTests {
 		Assert.False(On("Domev1extcam"));
 	}
 
-	// Job 9.
 	[Theory]
 	[InlineData("UpArrow", "up", "215, 545")]
 	[InlineData("W", "up", "215, 545")]
